@@ -651,7 +651,7 @@ namespace InterMsg
                     }
 
                     tmp = tip_make_equip_base_base(PromptString.cItemTipMC, item_define.mMC,
-                        item_define.mMC, item_define.mMCMax, item.mAddMC + item.mAddMCMax,
+                        item.mAddMC, item_define.mMCMax, item.mAddMCMax,
                         get_equip_plus_attr(item, item_define, "mMCMax"));
                     if (tmp.Length > 0)
                     {
@@ -663,7 +663,7 @@ namespace InterMsg
                     }
 
                     tmp = tip_make_equip_base_base(PromptString.cItemTipSC, item_define.mSC,
-                        item_define.mSC, item_define.mSCMax, item.mAddSC + item.mAddSCMax,
+                        item.mAddSC, item_define.mSCMax, item.mAddSCMax,
                         get_equip_plus_attr(item, item_define, "mSCMax"));
                     if (tmp.Length > 0)
                     {
