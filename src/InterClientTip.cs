@@ -181,7 +181,7 @@ namespace InterMsg
                     if (tmp_luck > 0)
                     {
                         tmp = tip_make_equip_base_adv_contrastColor(PromptString.cItemTipLuck,
-                            tmp_luck, 0, item_Icontrast.mLuck, "", get_equip_plus_attr(item, item_define, "mLuck"), 0);//幸运
+                            tmp_luck, 0, contrast_luck, "", get_equip_plus_attr(item, item_define, "mLuck"), 0);//幸运
                         if (tmp.Length > 0) 
                         {
                             if (ret.Length > 0)
@@ -432,7 +432,7 @@ namespace InterMsg
                     if (tmp_luck > 0)
                     {
                         tmp = tip_make_equip_base_adv_contrastColor(PromptString.cItemTipLuck,
-                            tmp_luck, 0, item_Icontrast.mLuck,  "", get_equip_plus_attr(item, item_define, "mLuck"), 0);//幸运
+                            tmp_luck, 0, contrast_luck,  "", get_equip_plus_attr(item, item_define, "mLuck"), 0);//幸运
                         if (tmp.Length > 0)
                         {
                             if (ret.Length > 0)
