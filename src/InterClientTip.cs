@@ -9,14 +9,14 @@ namespace InterMsg
             string tmp;
             // The plain flags (AC, MAC, DC, MC, SC) feed the lower bound of a stat. The _PLUS
             // flags are added to the upper bound next to mAdd*.
-            int     tmp_luck, v1_mDC = 0;
-		    int	v1_mMC = 0, v1_mSC = 0, v2_mAC = 0;
-		    int	v2_mMAC = 0, v3_mUpdAC = 0, v3_mUpdMAC = 0;
+            int     tmp_luck, wash_dc = 0;
+		    int	wash_mc = 0, wash_sc = 0, wash_ac = 0;
+		    int	wash_mac = 0, wash_ac_plus = 0, wash_mac_plus = 0;
 		    // The HP bonus goes in as the last argument of the max-HP line only. No other stat
 		    // line receives it.
-		    int	val = 0;     //守护提升的值
-            int v1_mUpdMC = 0, v1_mUpdSC = 0;
-            int v1_mUpdDC = 0;
+		    int	wash_hp = 0;     //守护提升的值
+            int wash_mc_plus = 0, wash_sc_plus = 0;
+            int wash_dc_plus = 0;
             int contrast_luck ;
             // Only the main character (or a target id of -1) reads the mWashPray* fields. Any
             // other target reads the lower-case washpray* fields. Keep the two switches in step:
@@ -28,38 +28,38 @@ namespace InterMsg
                 // shows only base and upgrade values.
                 switch (item.mWashPrayflags)
                 {
-                    case (int)EquipIdent.IDENT_AC: v2_mAC = item.mWashPrayAdd;
+                    case (int)EquipIdent.IDENT_AC: wash_ac = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_AC_PLUS:
-                        v3_mUpdAC = item.mWashPrayAdd;
+                        wash_ac_plus = item.mWashPrayAdd;
                         break;
 
                     case (int)EquipIdent.IDENT_MAC:
-                        v2_mMAC = item.mWashPrayAdd;
+                        wash_mac = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_MAC_PLUS:
-                        v3_mUpdMAC = item.mWashPrayAdd;
+                        wash_mac_plus = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_DC:
-                        v1_mDC = item.mWashPrayAdd;
+                        wash_dc = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_DC_PLUS:
-                        v1_mUpdDC = item.mWashPrayAdd;
+                        wash_dc_plus = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_MC:
-                        v1_mMC = item.mWashPrayAdd;
+                        wash_mc = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_MC_PLUS:
-                        v1_mUpdMC = item.mWashPrayAdd;
+                        wash_mc_plus = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_SC:
-                        v1_mSC = item.mWashPrayAdd;
+                        wash_sc = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_SC_PLUS:
-                        v1_mUpdSC = item.mWashPrayAdd;
+                        wash_sc_plus = item.mWashPrayAdd;
                         break;
                     case (int)EquipIdent.IDENT_HP:
-                        val = item.mWashPrayAdd;
+                        wash_hp = item.mWashPrayAdd;
                         break;
                 }
             }
@@ -67,38 +67,38 @@ namespace InterMsg
             {
                 switch (item.washprayflags)
                 {
-                    case (int)EquipIdent.IDENT_AC: v2_mAC = item.washprayadd;
+                    case (int)EquipIdent.IDENT_AC: wash_ac = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_AC_PLUS:
-                        v3_mUpdAC = item.washprayadd;
+                        wash_ac_plus = item.washprayadd;
                         break;
 
                     case (int)EquipIdent.IDENT_MAC:
-                        v2_mMAC = item.washprayadd;
+                        wash_mac = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_MAC_PLUS:
-                        v3_mUpdMAC = item.washprayadd;
+                        wash_mac_plus = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_DC:
-                        v1_mDC = item.washprayadd;
+                        wash_dc = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_DC_PLUS:
-                        v1_mUpdDC = item.washprayadd;
+                        wash_dc_plus = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_MC:
-                        v1_mMC = item.washprayadd;
+                        wash_mc = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_MC_PLUS:
-                        v1_mUpdMC = item.washprayadd;
+                        wash_mc_plus = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_SC:
-                        v1_mSC = item.washprayadd;
+                        wash_sc = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_SC_PLUS:
-                        v1_mUpdSC = item.washprayadd;
+                        wash_sc_plus = item.washprayadd;
                         break;
                     case (int)EquipIdent.IDENT_HP:
-                        val = item.washprayadd;
+                        wash_hp = item.washprayadd;
                         break;
                 }
             }
@@ -110,7 +110,7 @@ namespace InterMsg
 		        item_Icontrast != null && item_contrast != null)
             {
                 // Mount gear takes its ranges only from the item's own mAdd* and mAddMax* fields.
-                // Wash and upgrade bonuses (v1_*, v2_*, v3_*, mUpd*) are never applied to it.
+                // Wash and upgrade bonuses (wash_*, mUpd*) are never applied to it.
                 if (InterItemDef.IsMounstEquip(item_define.mTypeID))
                 {
                     // This is the same join step repeated for every stat. A line is added only
@@ -312,11 +312,11 @@ namespace InterMsg
                         ret += tmp;
                     }
 
-                    // Max HP is the only line that takes the HP wash bonus (val) as its last
+                    // Max HP is the only line that takes the HP wash bonus (wash_hp) as its last
                     // argument. The matching max MP line passes 0.
                     tmp = tip_make_equip_base_adv_contrastColor(PromptString.cItemTipMaxHp,
                         item_define.mMaxHp, item.mAddHp,
-                        item_contrast.mMaxHp, "", get_equip_plus_attr(item, item_define, "MaxHP"), val);//血量
+                        item_contrast.mMaxHp, "", get_equip_plus_attr(item, item_define, "MaxHP"), wash_hp);//血量
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -369,8 +369,8 @@ namespace InterMsg
                     // For regular gear, the lower bound adds the plain wash bonus. The upper bound
                     // adds mAddAC plus the AC_PLUS wash bonus. The last slot adds the upgrade
                     // value to the plus attribute.
-                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipAC, item_define.mAC, v2_mAC,
-                        item_define.mACMax, item.mAddAC + v3_mUpdAC, item.mUpdAC + get_equip_plus_attr(item, item_define, "mACMax"), item_contrast.mACMax);
+                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipAC, item_define.mAC, wash_ac,
+                        item_define.mACMax, item.mAddAC + wash_ac_plus, item.mUpdAC + get_equip_plus_attr(item, item_define, "mACMax"), item_contrast.mACMax);
                     if(tmp.Length> 0 ) 
                     {
 				        if( ret.Length > 0 ) {
@@ -378,8 +378,8 @@ namespace InterMsg
 				        }
 				        ret += tmp;
 			        }
-                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipMAC,item_define.mMAC, v2_mMAC,
-                        item_define.mMACMax, item.mAddMAC + v3_mUpdMAC, item.mUpdMAC + get_equip_plus_attr(item, item_define, "mMACMax"), item_contrast.mMACMax);
+                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipMAC,item_define.mMAC, wash_mac,
+                        item_define.mMACMax, item.mAddMAC + wash_mac_plus, item.mUpdMAC + get_equip_plus_attr(item, item_define, "mMACMax"), item_contrast.mMACMax);
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -392,8 +392,8 @@ namespace InterMsg
                     // DC, MC and SC follow the same layout as AC: plain wash bonus on the low end,
                     // _PLUS bonus plus mAdd* on the high end, and mUpd* plus the plus attribute
                     // last.
-                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipDC, item_define.mDC, v1_mDC,
-                        item_define.mDCMax, item.mAddDC + v1_mUpdDC, item.mUpdDC + get_equip_plus_attr(item, item_define, "mDCMax"), item_contrast.mDCMax);
+                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipDC, item_define.mDC, wash_dc,
+                        item_define.mDCMax, item.mAddDC + wash_dc_plus, item.mUpdDC + get_equip_plus_attr(item, item_define, "mDCMax"), item_contrast.mDCMax);
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -403,8 +403,8 @@ namespace InterMsg
                         ret += tmp;
                     }
 
-                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipMC, item_define.mMC, v1_mMC,
-                        item_define.mMCMax, item.mAddMC + v1_mUpdMC, item.mUpdMC + get_equip_plus_attr(item, item_define, "mMCMax"), item_contrast.mMCMax);
+                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipMC, item_define.mMC, wash_mc,
+                        item_define.mMCMax, item.mAddMC + wash_mc_plus, item.mUpdMC + get_equip_plus_attr(item, item_define, "mMCMax"), item_contrast.mMCMax);
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -414,8 +414,8 @@ namespace InterMsg
                         ret += tmp;
                     }
 
-                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipSC, item_define.mSC, v1_mSC,
-                        item_define.mSCMax, item.mAddSC + v1_mUpdSC, item.mUpdSC + get_equip_plus_attr(item, item_define, "mSCMax"), item_contrast.mSCMax);
+                    tmp = tip_make_equip_contrastColor(PromptString.cItemTipSC, item_define.mSC, wash_sc,
+                        item_define.mSCMax, item.mAddSC + wash_sc_plus, item.mUpdSC + get_equip_plus_attr(item, item_define, "mSCMax"), item_contrast.mSCMax);
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -560,7 +560,7 @@ namespace InterMsg
                     // The HP wash bonus reaches this line as the last argument.
                     tmp = tip_make_equip_base_adv_contrastColor(PromptString.cItemTipMaxHp,
                         item_define.mMaxHp, item.mAddHp,
-                        item_contrast.mMaxHp, "", get_equip_plus_attr(item, item_define, "MaxHP"), val);//血量
+                        item_contrast.mMaxHp, "", get_equip_plus_attr(item, item_define, "MaxHP"), wash_hp);//血量
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -805,10 +805,10 @@ namespace InterMsg
                         ret += tmp;
                     }
 
-                    // The HP wash bonus (val) is passed only on this max-HP line.
+                    // The HP wash bonus (wash_hp) is passed only on this max-HP line.
                     tmp = tip_make_equip_base_adv(PromptString.cItemTipMaxHp,
                         item_define.mMaxHp, item.mAddHp,
-                        "", get_equip_plus_attr(item, item_define, "MaxHP"), val);//血量
+                        "", get_equip_plus_attr(item, item_define, "MaxHP"), wash_hp);//血量
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
@@ -860,7 +860,7 @@ namespace InterMsg
                     // each range, and the upgrade values (mUpd*) join the plus attribute in the
                     // last slot.
                     tmp = tip_make_equip_base_base(PromptString.cItemTipAC, item_define.mAC,
-                        v2_mAC, item_define.mACMax, item.mAddAC + v3_mUpdAC,
+                        wash_ac, item_define.mACMax, item.mAddAC + wash_ac_plus,
                         item.mUpdAC + get_equip_plus_attr(item, item_define, "mACMax"));
                     if(tmp.Length> 0 ) {
 				        if( ret.Length > 0 ) {
@@ -870,7 +870,7 @@ namespace InterMsg
 			        }
 
                     tmp = tip_make_equip_base_base(PromptString.cItemTipMAC, item_define.mMAC,
-                        v2_mMAC, item_define.mMACMax, item.mAddMAC + v3_mUpdMAC,
+                        wash_mac, item_define.mMACMax, item.mAddMAC + wash_mac_plus,
                         item.mUpdMAC + get_equip_plus_attr(item, item_define, "mMACMax"));
                     if (tmp.Length > 0)
                     {
@@ -882,7 +882,7 @@ namespace InterMsg
                     }
 
                     tmp = tip_make_equip_base_base(PromptString.cItemTipDC, item_define.mDC,
-                        v1_mDC, item_define.mDCMax, item.mAddDC + v1_mUpdDC,
+                        wash_dc, item_define.mDCMax, item.mAddDC + wash_dc_plus,
                         item.mUpdDC + get_equip_plus_attr(item, item_define, "mDCMax"));
                     if (tmp.Length > 0)
                     {
@@ -894,7 +894,7 @@ namespace InterMsg
                     }
 
                     tmp = tip_make_equip_base_base(PromptString.cItemTipMC, item_define.mMC,
-                        v1_mMC, item_define.mMCMax, item.mAddMC + v1_mUpdMC,
+                        wash_mc, item_define.mMCMax, item.mAddMC + wash_mc_plus,
                         item.mUpdMC + get_equip_plus_attr(item, item_define, "mMCMax"));
                     if (tmp.Length > 0)
                     {
@@ -906,7 +906,7 @@ namespace InterMsg
                     }
 
                     tmp = tip_make_equip_base_base(PromptString.cItemTipSC, item_define.mSC,
-                        v1_mSC, item_define.mSCMax, item.mAddSC + v1_mUpdSC,
+                        wash_sc, item_define.mSCMax, item.mAddSC + wash_sc_plus,
                         item.mUpdSC + get_equip_plus_attr(item, item_define, "mSCMax"));
                     if (tmp.Length > 0)
                     {
@@ -1048,7 +1048,7 @@ namespace InterMsg
 
                     // The HP wash bonus is applied to max HP only.
                     tmp = tip_make_equip_base_adv(PromptString.cItemTipMaxHp,
-                        item_define.mMaxHp, item.mAddHp,  "", get_equip_plus_attr(item, item_define, "MaxHP"), val);//血量
+                        item_define.mMaxHp, item.mAddHp,  "", get_equip_plus_attr(item, item_define, "MaxHP"), wash_hp);//血量
                     if (tmp.Length > 0)
                     {
                         if (ret.Length > 0)
